@@ -23,6 +23,18 @@ public class RaceTests
 		return Race.Build(circuitid, laps);
 	}
 
+	/// <summary>
+	/// What Start sets up for a single race and for consecutive-win mode alike.
+	/// </summary>
+	static void AssertSingleRaceSetup(CircuitIdProgressionStockCar race, int circuitid)
+	{
+		Assert.Equal(circuitid, race.circuitid);
+		Assert.Equal(9, race.playercar.GetComponent<releasecars>().release);
+		Assert.True(race.singleracewing.activeSelf);
+		Assert.False(race.careerwing.activeSelf);
+		Assert.Equal(race.superstarpos.position.z, race.playercarpos.position.z);
+	}
+
 	[Fact]
 	public void CareerRaceStartShowsTheOpeningMessageForFiveSecondsAndSavesTheLevel()
 	{
@@ -59,11 +71,7 @@ public class RaceTests
 		CircuitIdProgressionStockCar race = Track(3, 1, 3);
 		Assert.Equal("Venray", Race.Play(race, true, log));
 		Assert.Contains("[  0.00s lap 0] endofracetext: \"This is all about consistency, you must win!\"", log.ToString());
-		Assert.Equal(103, race.circuitid);
-		Assert.Equal(9, race.playercar.GetComponent<releasecars>().release);
-		Assert.True(race.singleracewing.activeSelf);
-		Assert.False(race.careerwing.activeSelf);
-		Assert.Equal(50, race.playercarpos.position.z);
+		AssertSingleRaceSetup(race, 103);
 
 		Assert.Equal("FoneCompleteScreen2", Race.Play(Track(6, 1, 3), true, log));
 		Assert.Equal(1, PlayerPrefs.GetInt("Silverstreak"));
@@ -79,11 +87,7 @@ public class RaceTests
 		Assert.Contains("[  0.00s lap 0] endofracetext: \"16 Lap Race So Lets Get Racing!\"", log.ToString());
 		Assert.Contains("[ 60.00s lap 2] endofracetext: \"Well done, waiting for others to finish.\"", log.ToString());
 		Assert.Contains("[ 75.00s lap 2] level loaded: SUmainmenu", log.ToString());
-		Assert.Equal(999, race.circuitid);
-		Assert.Equal(9, race.playercar.GetComponent<releasecars>().release);
-		Assert.True(race.singleracewing.activeSelf);
-		Assert.False(race.careerwing.activeSelf);
-		Assert.Equal(50, race.playercarpos.position.z);
+		AssertSingleRaceSetup(race, 999);
 
 		Race.Play(Track(4, 2, 2), false, log);
 		Assert.Contains("[ 60.00s lap 2] endofracetext: \"Race over, waiting for others to finish.\"", log.ToString());
