@@ -659,7 +659,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Well done, 9 to go!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack103");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -687,7 +687,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Congratulations, this isn't going to be easy!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack102");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -715,7 +715,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Well done, that will be 3 wins!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack110");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -743,7 +743,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Keep going! Thats 4 wins!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack104");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -771,7 +771,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "5 wins, feeling nervous?";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack105");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -799,7 +799,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "6 wins! Looking good!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack107");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -827,7 +827,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Your fingers are twitching abit now! 7 wins!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack101");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -855,7 +855,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "8 Wins, 2 to go! Keep calm!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack108");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -883,7 +883,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "9 Wins! Good luck, one to go!";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack109");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -915,7 +915,7 @@ public Text consecutive;
 	{
 		positions.collider.enabled = false;
 		endofracetext.text = "Amazing consistency, well done you have done it! 10 wins";
-		StopCoroutine ("loosertrack1");
+		StopCoroutine ("loosertrack106");
 		
 		fireworks.SetActive (true);
 		yield return new WaitForSeconds(8);
@@ -1099,7 +1099,7 @@ public Text consecutive;
 		// loseing end text
 	if (circuitid == 999 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack999());
+			StartCoroutine("loosertrack999");
 		}
 		
 	if (circuitid == 323 && leader == true && distance >= totaldistance)
@@ -1109,7 +1109,7 @@ public Text consecutive;
 		// loseing end text
 	if (circuitid == 323 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack323());
+			StartCoroutine("loosertrack323");
 		}
 		
 		if (circuitid == 1 && leader == true && distance >= totaldistance)
@@ -1119,7 +1119,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 1 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack1());
+			StartCoroutine("loosertrack1");
 		}
 		
 		if (circuitid == 2 && leader == true && distance >= totaldistance)
@@ -1129,7 +1129,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 2 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack2());
+			StartCoroutine("loosertrack2");
 		}
 		
 		if (circuitid == 3 && leader == true && distance >= totaldistance)
@@ -1139,7 +1139,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 3 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack3());
+			StartCoroutine("loosertrack3");
 		}
 		
 		if (circuitid == 4 && leader == true && distance >= totaldistance)
@@ -1149,7 +1149,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 4 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack4());
+			StartCoroutine("loosertrack4");
 		}
 		
 		if (circuitid == 5 && leader == true && distance >= totaldistance)
@@ -1159,7 +1159,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 5 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack5());
+			StartCoroutine("loosertrack5");
 		}
 		
 		if (circuitid == 6 && leader == true && distance >= totaldistance)
@@ -1169,7 +1169,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 6 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack6());
+			StartCoroutine("loosertrack6");
 		}
 		
 		if (circuitid == 7 && leader == true && distance >= totaldistance)
@@ -1179,7 +1179,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 7 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack7());
+			StartCoroutine("loosertrack7");
 		}
 		
 		if (circuitid == 8 && leader == true && distance >= totaldistance)
@@ -1189,7 +1189,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 8 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack8());
+			StartCoroutine("loosertrack8");
 		}
 		
 		if (circuitid == 9 && leader == true && distance >= totaldistance)
@@ -1199,7 +1199,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 9 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack9());
+			StartCoroutine("loosertrack9");
 		}
 		
 		if (circuitid == 10 && leader == true && distance >= totaldistance)
@@ -1209,7 +1209,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 10 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack10());
+			StartCoroutine("loosertrack10");
 		}
 		
 		if (circuitid == 103 && leader == true && distance >= totaldistance)
@@ -1219,7 +1219,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 103 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack103());
+			StartCoroutine("loosertrack103");
 		}
 		
 		if (circuitid == 102 && leader == true && distance >= totaldistance)
@@ -1229,7 +1229,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 102 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack102());
+			StartCoroutine("loosertrack102");
 		}
 		
 		if (circuitid == 110 && leader == true && distance >= totaldistance)
@@ -1239,7 +1239,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 110 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack110());
+			StartCoroutine("loosertrack110");
 		}
 		
 		if (circuitid == 104 && leader == true && distance >= totaldistance)
@@ -1249,7 +1249,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 104 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack104());
+			StartCoroutine("loosertrack104");
 		}
 		
 		if (circuitid == 105 && leader == true && distance >= totaldistance)
@@ -1259,7 +1259,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 105 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack105());
+			StartCoroutine("loosertrack105");
 		}
 		
 		if (circuitid == 107 && leader == true && distance >= totaldistance)
@@ -1269,7 +1269,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 107 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack107());
+			StartCoroutine("loosertrack107");
 		}
 		
 		if (circuitid == 101 && leader == true && distance >= totaldistance)
@@ -1279,7 +1279,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 101 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack101());
+			StartCoroutine("loosertrack101");
 		}
 		
 		if (circuitid == 108 && leader == true && distance >= totaldistance)
@@ -1289,7 +1289,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 108 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack108());
+			StartCoroutine("loosertrack108");
 		}
 		
 		if (circuitid == 109 && leader == true && distance >= totaldistance)
@@ -1299,7 +1299,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 109 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack109());
+			StartCoroutine("loosertrack109");
 		}
 		
 		if (circuitid == 106 && leader == true && distance >= totaldistance)
@@ -1309,7 +1309,7 @@ public Text consecutive;
 		// loseing end text
 		if (circuitid == 106 && leader == false && distance >= totaldistance)
 		{
-			StartCoroutine(loosertrack106());
+			StartCoroutine("loosertrack106");
 		}
 		
 

@@ -102,11 +102,23 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Unity 4 stops by name only a coroutine that was started by name. The scripts start every
-		/// coroutine from an IEnumerator, so this stops none.
+		/// Starts this behaviour's coroutine method of that name, so that StopCoroutine can stop it.
+		/// </summary>
+		public void StartCoroutine(string methodName)
+		{
+			IEnumerator routine = (IEnumerator)GetType().GetMethod(methodName,
+				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			EngineLoop.named[routine] = new KeyValuePair<MonoBehaviour, string>(this, methodName);
+			EngineLoop.Resume(routine);
+		}
+
+		/// <summary>
+		/// As in Unity 4, stops only the coroutines of this behaviour that were started by that name.
 		/// </summary>
 		public void StopCoroutine(string methodName)
 		{
+			KeyValuePair<MonoBehaviour, string> started = new KeyValuePair<MonoBehaviour, string>(this, methodName);
+			EngineLoop.waiting.RemoveAll(routine => EngineLoop.named.TryGetValue(routine.Value, out var name) && name.Equals(started));
 		}
 	}
 
@@ -149,7 +161,12 @@ namespace UnityEngine
 	{
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
-		static readonly List<KeyValuePair<float, IEnumerator>> waiting = new List<KeyValuePair<float, IEnumerator>>();
+		internal static readonly List<KeyValuePair<float, IEnumerator>> waiting = new List<KeyValuePair<float, IEnumerator>>();
+		/// <summary>
+		/// The behaviour and method name of each coroutine started by name.
+		/// </summary>
+		internal static readonly Dictionary<IEnumerator, KeyValuePair<MonoBehaviour, string>> named =
+			new Dictionary<IEnumerator, KeyValuePair<MonoBehaviour, string>>();
 
 		/// <summary>
 		/// Plays one frame at the current time: each new behaviour's Start, every Update, then the
@@ -164,11 +181,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour behaviour in behaviours.ToArray())
 				Call(behaviour, "Update");
 			foreach (KeyValuePair<float, IEnumerator> routine in waiting.ToArray())
-				if (routine.Key <= Time.timeSinceLevelLoad)
-				{
-					waiting.Remove(routine);
+				if (routine.Key <= Time.timeSinceLevelLoad && waiting.Remove(routine))
 					Resume(routine.Value);
-				}
 			string level = Application.loadedLevel;
 			if (level == null)
 			{
@@ -178,6 +192,7 @@ namespace UnityEngine
 			behaviours.Clear();
 			started.Clear();
 			waiting.Clear();
+			named.Clear();
 			Application.loadedLevel = null;
 			Time.timeSinceLevelLoad = 0;
 			return level;
