@@ -106,8 +106,7 @@ namespace UnityEngine
 		/// </summary>
 		public void StartCoroutine(string methodName)
 		{
-			IEnumerator routine = (IEnumerator)GetType().GetMethod(methodName,
-				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			IEnumerator routine = (IEnumerator)EngineLoop.Call(this, methodName);
 			EngineLoop.named[routine] = new KeyValuePair<MonoBehaviour, string>(this, methodName);
 			EngineLoop.Resume(routine);
 		}
@@ -205,12 +204,14 @@ namespace UnityEngine
 					Time.timeSinceLevelLoad + ((WaitForSeconds)routine.Current).seconds, routine));
 		}
 
-		static void Call(MonoBehaviour behaviour, string message)
+		/// <summary>
+		/// Calls the behaviour's method of that name, if it has one, and gives back its result.
+		/// </summary>
+		internal static object Call(MonoBehaviour behaviour, string message)
 		{
 			MethodInfo method = behaviour.GetType().GetMethod(message,
 				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (method != null)
-				method.Invoke(behaviour, null);
+			return method == null ? null : method.Invoke(behaviour, null);
 		}
 	}
 
