@@ -116,8 +116,8 @@ namespace UnityEngine
 		/// </summary>
 		public void StopCoroutine(string methodName)
 		{
-			KeyValuePair<MonoBehaviour, string> started = new KeyValuePair<MonoBehaviour, string>(this, methodName);
-			EngineLoop.waiting.RemoveAll(routine => EngineLoop.named.TryGetValue(routine.Value, out var name) && name.Equals(started));
+			KeyValuePair<MonoBehaviour, string> stopped = new KeyValuePair<MonoBehaviour, string>(this, methodName);
+			EngineLoop.waiting.RemoveAll(routine => EngineLoop.named.TryGetValue(routine.Value, out var startedBy) && startedBy.Equals(stopped));
 		}
 	}
 
