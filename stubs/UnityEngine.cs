@@ -1,6 +1,6 @@
 // A plain stand-in for the Unity engine, which these machines lack: only the members that the
-// scripts, the start and the tests call, with Unity 4's behaviour, and a frame loop (EngineLoop)
-// that the start calls in place of the engine's own. Time is simulated; nothing is drawn.
+// scripts, the example and the tests call, with Unity 4's behaviour, and a frame loop (EngineLoop)
+// that the example calls in place of the engine's own. Time is simulated; nothing is drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;

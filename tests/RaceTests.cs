@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Each test builds a track scene and plays its race through the start, as the start joins the
+/// Each test builds a track scene and plays its race through the example, as the game joins the
 /// classes. The engine stand-in is static, so every test stays in this one class and none runs at
 /// the same time as another.
 /// </summary>
