@@ -108,7 +108,7 @@ namespace UnityEngine
 		{
 			IEnumerator routine = (IEnumerator)EngineLoop.Call(this, methodName);
 			EngineLoop.named[routine] = new KeyValuePair<MonoBehaviour, string>(this, methodName);
-			EngineLoop.Resume(routine);
+			StartCoroutine(routine);
 		}
 
 		/// <summary>
